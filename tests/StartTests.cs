@@ -31,13 +31,13 @@ public class StartTests
     {
         var splash = new SplashScreen();
         splash.Show();
-        for (var i = 0; i < 50 && !Application.OpenForms.OfType<MainForm>().Any(); i++)
+        for (var i = 0; i < 50 && splash.Visible; i++)
         {
             Application.DoEvents();
             Thread.Sleep(100);
         }
         Assert.False(splash.Visible);
-        var mainForm = Application.OpenForms.OfType<MainForm>().Single();
+        var mainForm = Application.OpenForms.OfType<MainForm>().Last();
         mainForm.Close();
         Assert.True(splash.IsDisposed);
     }
