@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using RALNONO.Classes.Docking;
 using RALNONO.MB.Slave;
@@ -43,5 +45,26 @@ public class PanelTests : IDisposable
         Assert.Equal("To: licence@example.com\r\nSubject: Licence request\r\nImportance: olImportanceHigh\r\n\r\nPlease send a licence for user "
                      + Environment.UserName + " on machine " + Environment.MachineName + ".", mail.Controls[0].Text);
         mail.Close();
+    }
+
+    [Fact]
+    public void MinimisedWindowIsRestoredByShowMe()
+    {
+        mainForm.WindowState = FormWindowState.Minimized;
+        LetTheWindowManagerAnswer();
+        Assert.Equal(FormWindowState.Minimized, mainForm.WindowState);
+        var message = Message.Create(mainForm.Handle, NativeMethods.WM_SHOWME, IntPtr.Zero, IntPtr.Zero);
+        typeof(MainForm).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mainForm, new object[] { message });
+        LetTheWindowManagerAnswer();
+        Assert.Equal(FormWindowState.Normal, mainForm.WindowState);
+    }
+
+    static void LetTheWindowManagerAnswer()
+    {
+        for (var i = 0; i < 5; i++)
+        {
+            Application.DoEvents();
+            Thread.Sleep(100);
+        }
     }
 }

@@ -39,6 +39,20 @@ namespace RALNONO.MB.Slave
         }
 
         /// <summary>
+        /// A second copy's WM_SHOWME brings this window forward.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == NativeMethods.WM_SHOWME)
+            {
+                if (WindowState == FormWindowState.Minimized)
+                    WindowState = FormWindowState.Normal;
+                Activate();
+            }
+            base.WndProc(ref m);
+        }
+
+        /// <summary>
         /// Composes the licence request in Outlook; where Outlook is missing, the error goes to the
         /// UI-thread error dialog.
         /// </summary>
