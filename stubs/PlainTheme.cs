@@ -1,7 +1,6 @@
 // Stand-in for a DockPanelSuite theme package (none is served): a plain theme that hands on to
 // the parts of the package's own internal DefaultTheme.
 using System;
-using WeifenLuo.WinFormsUI.Docking;
 
 namespace WeifenLuo.WinFormsUI.Docking
 {
