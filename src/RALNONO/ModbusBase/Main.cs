@@ -41,7 +41,7 @@ namespace RALNONO.ModbusBase
             }
             // Must be hooked before Application.Run so exceptions on the UI thread reach this
             // dialog.
-            Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
+            Application.ThreadException += Application_ThreadException;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
