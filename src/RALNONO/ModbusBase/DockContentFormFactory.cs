@@ -15,7 +15,7 @@ namespace RALNONO.ModbusBase
                                 TabText = name,
                                 Text = name,
                                 ShowHint = showHint,
-                                BackColor =backColour,
+                                BackColor = backColour,
                            };
         }
     }

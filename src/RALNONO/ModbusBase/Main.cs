@@ -26,9 +26,6 @@ namespace RALNONO.ModbusBase
         [STAThread]
         static void Main()
         {
-
-
-
             // Zero timeout: a second instance fails immediately instead of waiting for the first
             // to exit.
             if (!mutex.WaitOne(TimeSpan.Zero, true))
@@ -45,7 +42,6 @@ namespace RALNONO.ModbusBase
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-             
             gValidLicense = CheckLicense.validateLicenseFile();
 
             // An invalid licence removes only this user's licence file, so the next start does not
@@ -57,9 +53,6 @@ namespace RALNONO.ModbusBase
 
             Application.Run(new SplashScreen());
         }
-
-
-
 
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
@@ -83,6 +76,5 @@ namespace RALNONO.ModbusBase
         /// </summary>
         public static readonly int WM_SHOWME = RegisterWindowMessage("WM_SHOWME");
     }
-
 
 }
